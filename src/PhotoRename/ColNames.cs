@@ -1,0 +1,7 @@
+namespace PhotoRename
+{
+    /// <summary>
+    /// Column identifiers.
+    /// </summary>
+    public enum ColNames { Name, Path, Date}
+}
