@@ -108,7 +108,7 @@ namespace BriveVik
 					return;
 				}
 
-				if (MessageBox.Show(string.Format("Téléchargement terminé.{0}{1}{2}Voulez-vous faire la mise à jour maintenant ?{3}{3}Attention, cela va provoquer la fermeture immédiate de toutes les sessions ouvertes de " + Application.ProductName + ".", "\nLe package d'installation a été placé dans votre répertoire de téléchargement:\n", download_path, "\n"), "Mise à jour", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+				if (MessageBox.Show(string.Format("Téléchargement terminé.{0}{1}{2}Voulez-vous faire la mise à jour maintenant ?{2}{2}Attention, cela va provoquer la fermeture immédiate de toutes les sessions ouvertes de " + Application.ProductName + ".", "\nLe package d'installation a été placé dans votre répertoire de téléchargement:\n", download_path, "\n"), "Mise à jour", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
 					return;
 				}
 				try {
