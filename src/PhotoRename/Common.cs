@@ -16,7 +16,7 @@ namespace PhotoRename
 		/// <summary>
 		/// Used to build the image filter for the open-file dialog.
 		/// </summary>
-		static public readonly String[] ImageExts = { ".jpg", ".jpeg", "jif", "jfif", ".jpe", ".gif", ".giff", ".tif", ".tiff", ".png", ".apng", ".bmp" };
+		static public readonly String[] ImageExts = { ".jpg", ".jpeg", ".jif", ".jfif", ".jpe", ".gif", ".giff", ".tif", ".tiff", ".png", ".apng", ".bmp" };
 		public const String ConfigFileExt = ".prc";
 		public const int MaxPathLength = 40;
 		public const string ConfFilter = "Fichiers de configuration PhotoRename (*.prc)|*.prc|Tous les fichiers|*.*";

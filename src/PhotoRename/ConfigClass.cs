@@ -394,7 +394,7 @@ namespace PhotoRename
 				msDateTimeSep =      ProfileString.GetPrivateParam (Version, "DateTimeSep", msDateTimeSep, FilePath);
 				mbIsDateTimeSep =    ProfileString.GetPrivateParam (Version, "IsDateTimeSep", mbIsDateTimeSep, FilePath);
 				mbJpeg2jpg =         ProfileString.GetPrivateParam (Version, "Jpeg2jpg", mbJpeg2jpg, FilePath);
-				mdtDateOffset =  new TimeSpan(ProfileString.GetPrivateParam(Version, "TimeOffset", (int)0, FilePath));
+				mdtDateOffset =  new TimeSpan(ProfileString.GetPrivateParam(Version, "TimeOffset", (long)0, FilePath));
 
 				// Reverses the "|" encoding used by Save.
 				if (msDateSep == nul)     msDateSep = " ";

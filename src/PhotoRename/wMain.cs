@@ -112,13 +112,13 @@ namespace PhotoRename
 			if (e.CloseReason == CloseReason.UserClosing) {
 				// Without a file name of its own, the configuration can only be kept through Save
 				// As. That is why the meaning of Yes and No depends on this flag.
-				bool NomDéfaut = Config.FilePath == "" || Config.FilePath == Common.DefaultConfName();
+				bool NomDéfaut = string.IsNullOrEmpty(Config.FilePath) || Config.FilePath == Common.DefaultConfName();
 				if (Config.Modified) {
 					DialogResult Dr = DialogResult.Cancel;
 					if (NomDéfaut)
 						Dr = MessageBox.Show("La configuration courante a été modifiée.\nVoules-vous la sauvegarder dans un fichier ?", Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
 					else
-						Dr = MessageBox.Show("La configuration courante a été modifiée.\nVoules-vous la sauvegarder dans le fichier courant ou un nouveau fichier ?\nOui = Nouveau fichier\nNon = fichier courant\nAnnuler = pas de sortie du programme", Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+						Dr = MessageBox.Show("La configuration courante a été modifiée.\nVoules-vous la sauvegarder dans le fichier courant ou un nouveau fichier ?\nOui = fichier courant\nNon = nouveau fichier\nAnnuler = pas de sortie du programme", Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
 
 					if (Dr == DialogResult.Cancel) {
 						e.Cancel = true;
