@@ -1,5 +1,9 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using BriveVik;
 using Xunit;
@@ -129,6 +133,39 @@ namespace PhotoRename.Tests
             Assert.Equal("ab", "ab".Left(4));
             Assert.True(new System.DateTime(2019, 7, 14).ToString("d").IsDate());
             Assert.False("32/13/2019".IsDate());
+        }
+    }
+
+    public class UpdateSearchTests : TempSettings
+    {
+        /// <summary>
+        /// With no newer version on the update server (its stand-in, reached through http_proxy
+        /// as start.sh does), the automatic check asks it once, with this machine's id, and says
+        /// nothing.
+        /// </summary>
+        [Fact]
+        public void Automatic_check_asks_the_server_with_the_machine_id()
+        {
+            var Free = new TcpListener(IPAddress.Loopback, 0);
+            Free.Start();
+            int Port = ((IPEndPoint)Free.LocalEndpoint).Port;
+            Free.Stop();
+            string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+            var Server = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\"",
+                Path.Combine(Root, "stubs", "update-server", "server.py"), Port, Dir)) { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                Assert.StartsWith("update server", Server.StandardOutput.ReadLine());
+                Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
+                UpdateSearch.DoUpdSearch(false);
+            }
+            finally
+            {
+                Server.Kill();
+            }
+            string Log = Server.StandardOutput.ReadToEnd();
+            Assert.Contains("GET http://updates.example/downloads/apps/version.php?app=", Log);
+            Assert.Contains("&id=" + File.ReadAllText("/etc/machine-id").Trim().ToUpperInvariant(), Log);
         }
     }
 }
