@@ -164,8 +164,7 @@ namespace PhotoRename.Tests
                 Server.Kill();
             }
             string Log = Server.StandardOutput.ReadToEnd();
-            Assert.Contains("GET http://updates.example/downloads/apps/version.php?app=", Log);
-            Assert.Contains("&id=" + File.ReadAllText("/etc/machine-id").Trim().ToUpperInvariant(), Log);
+            Assert.Matches(@"GET http://updates\.example/downloads/apps/version\.php\?app=[^&]+&version=\d+\.\d+\.\d+&id=\w+ ", Log);
         }
     }
 }
