@@ -41,8 +41,9 @@ namespace PhotoRename.Tests
             Config.DateTimeSep = "_";
             Common.Rename(Lvw.CheckedItems, Config);
 
-            Assert.Equal(new[] { "2019-07-14_103000.jfif", "2019-07-14_103000.jpg", "2019-07-14_103000_01.jpg", "none.jpg", "notes.txt" },
-                Array.ConvertAll(Directory.GetFiles(Dir), f => Path.GetFileName(f)).OrderBy());
+            string[] Names = Array.ConvertAll(Directory.GetFiles(Dir), f => Path.GetFileName(f));
+            Array.Sort(Names, StringComparer.Ordinal);
+            Assert.Equal(new[] { "2019-07-14_103000.jfif", "2019-07-14_103000.jpg", "2019-07-14_103000_01.jpg", "none.jpg", "notes.txt" }, Names);
         }
 
         [Fact]
@@ -126,15 +127,6 @@ namespace PhotoRename.Tests
         private static ListViewItem Item(string Date)
         {
             return new ListViewItem(new[] { "name", "path", Date });
-        }
-    }
-
-    internal static class ArrayOrder
-    {
-        public static string[] OrderBy(this string[] Names)
-        {
-            Array.Sort(Names, StringComparer.Ordinal);
-            return Names;
         }
     }
 }
