@@ -263,7 +263,7 @@ namespace PhotoRename
 					JpegInfos Infos = Item.Tag as JpegInfos;
 					if (Infos == null)
 						continue;
-					sFormattedDate = Config.FormatGDH(Infos.ExifDate - Config.DateOffset);
+					sFormattedDate = Config.FormatGDH(Infos.ExifDate.Ticks == 0 ? Infos.ExifDate : Infos.ExifDate - Config.DateOffset);
 					if (sFormattedDate != sPrevFormattedDate)
 					{
 						// The counter restarts whenever the formatted date changes, so only photos
@@ -331,8 +331,8 @@ namespace PhotoRename
 						// then the counter goes up until a free name is found.
 						for (; ; )
 						{
-							newname = Item.SubItems[1].Text + @"\" + sFormattedDate + (isSuffix ? msSepar : "")
-									+ (isSuffix ? Common.FormatIndice(lSuffixValue, SuffixMask) : "") + sExt;
+							newname = Path.Combine(Item.SubItems[1].Text, sFormattedDate + (isSuffix ? msSepar : "")
+									+ (isSuffix ? Common.FormatIndice(lSuffixValue, SuffixMask) : "") + sExt);
 							if (!File.Exists(newname)) break;
 							if (!isSuffix) isSuffix = true;
 							else lSuffixValue++;

@@ -520,7 +520,7 @@ namespace PhotoRename
 				DateTime Dt = Photo.ExifDate;
 				// The preview name is built from the EXIF date first; when that date is absent
 				// (zero ticks) it is replaced by one of the fallbacks below.
-				string NomBrut = Config.FormatGDH(Dt - Config.DateOffset);
+				string NomBrut = Config.FormatGDH(Dt.Ticks == 0 ? Dt : Dt - Config.DateOffset);
 				// Fallback date is the earlier of the creation and modification dates, since a
 				// copied file can carry a creation date later than its modification date.
 				if (Dt.Ticks == 0) {

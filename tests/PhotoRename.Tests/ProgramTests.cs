@@ -44,6 +44,8 @@ namespace PhotoRename.Tests
             string[] Names = Array.ConvertAll(Directory.GetFiles(Dir), f => Path.GetFileName(f));
             Array.Sort(Names, StringComparer.Ordinal);
             Assert.Equal(new[] { "2019-07-14_103000.jfif", "2019-07-14_103000.jpg", "2019-07-14_103000_01.jpg", "none.jpg", "notes.txt" }, Names);
+            foreach (ListViewItem Item in Lvw.Items)
+                Assert.Equal(Path.Combine(Item.SubItems[1].Text, Item.Text), Item.Name);
         }
 
         [Fact]
@@ -52,11 +54,12 @@ namespace PhotoRename.Tests
             ListView Lvw = AddThroughMainWindow(Photo("noexif.jpg", "none.jpg"));
             var Infos = (JpegInfos)Lvw.Items[0].Tag;
             DateTime FileDate = Infos.CreateDate < Infos.AccessDate ? Infos.CreateDate : Infos.AccessDate;
-            var Config = new ConfigClass { NotExif = (byte)Not.UseFileDate, Extension = (byte)Extension.Uppercase };
+            var Config = new ConfigClass { NotExif = (byte)Not.UseFileDate, Extension = (byte)Extension.Uppercase,
+                DateOffset = new TimeSpan(1, 30, 0) };
 
             Common.Rename(Lvw.CheckedItems, Config);
 
-            Assert.Equal(FileDate.ToString("yyyyMMddHHmmss") + ".JPG", Path.GetFileName(Directory.GetFiles(Dir)[0]));
+            Assert.Equal((FileDate - Config.DateOffset).ToString("yyyyMMddHHmmss") + ".JPG", Path.GetFileName(Directory.GetFiles(Dir)[0]));
         }
 
         [Fact]
