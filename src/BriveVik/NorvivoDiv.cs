@@ -248,8 +248,8 @@ namespace BriveVik
         /// </summary>
         public static bool Serialize(object Srce, String FilePath)
         {
-            TextWriter textWriter = new StreamWriter(FilePath, false);
             XmlSerializer xw = new XmlSerializer(Srce.GetType());
+            TextWriter textWriter = new StreamWriter(FilePath, false);
             try
             {
                 xw.Serialize(textWriter, Srce);
@@ -270,8 +270,8 @@ namespace BriveVik
             // A missing file gives null rather than an exception.
             if (!File.Exists(FilePath))
                 return null;
-            TextReader textReader = new StreamReader(FilePath);
             XmlSerializer xw = new XmlSerializer(DestType);
+            TextReader textReader = new StreamReader(FilePath);
             try
             {
                 return xw.Deserialize(textReader);
@@ -293,9 +293,8 @@ namespace BriveVik
             PropertyInfo[] Info = Object.GetType().GetProperties();
             foreach (PropertyInfo item in Info)
             {
-                // A property with a null value throws here. A duplicate name (one hidden with new)
-                // throws on Add.
-                Dico.Add(item.Name, item.GetValue(Object, null).ToString());
+                // A duplicate name (one hidden with new) throws on Add.
+                Dico.Add(item.Name, item.GetValue(Object, null)?.ToString());
             }
             return Dico;
         }

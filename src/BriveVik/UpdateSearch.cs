@@ -38,9 +38,11 @@ namespace BriveVik
 				ManagementObjectCollection managCollec = managSearcher.Get();
 				if (managCollec.Count > 0) {
 					foreach (ManagementObject managObj in managCollec) {
-						cpuId += managObj["ProcessorID"].ToString();
+						cpuId += managObj["ProcessorID"]?.ToString();
 					}
 				}
+				managCollec.Dispose();
+				managSearcher.Dispose();
 				NewVersion = wc.DownloadString(mksHttpBase + "version.php?app=" + Application.ProductName + "&version=" + AppVersion + "&id=" + cpuId);
 			} catch {
 				wc.Dispose();
@@ -93,10 +95,10 @@ namespace BriveVik
 					Console.WriteLine("Download start : {0} => {1}", DownloadLink, Downloaded);
 					File.Delete(Downloaded);
 
-	                WebClient client = new WebClient();
-	                client.Credentials = new NetworkCredential(Username, Password);
-					client.DownloadFile(DownloadLink, Downloaded);
-					client.Dispose();
+	                using (WebClient client = new WebClient()) {
+	                    client.Credentials = new NetworkCredential(Username, Password);
+	                    client.DownloadFile(DownloadLink, Downloaded);
+	                }
 				} catch (Exception ex) {
 					Console.WriteLine(ex.Message);
 					MessageBox.Show("Une erreur s'est produite pendant le téléchargement.\nVeuillez réessayer plus tard.\nSi le problème persiste, veuiller contacter Northwind Apps : http://" + HttpServer + ".\nLa nouvelle version peut être également téléchargée depuis ce site.", "Mise à jour", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -155,7 +157,9 @@ namespace BriveVik
 			// get user download folder under vista
 			IntPtr outPath;
 			if (SHGetKnownFolderPath(new Guid("{374DE290-123F-4565-9164-39C4925E467B}"), 0x4000, new IntPtr(0), out outPath) >= 0) {
-				return Marshal.PtrToStringUni(outPath);
+				string DownloadPath = Marshal.PtrToStringUni(outPath);
+				Marshal.FreeCoTaskMem(outPath);
+				return DownloadPath;
 			}
 
 			MessageBox.Show("Le répertoire des téléchargements n'a pu être trouvé.\nLe fichier a été chargé dans votre répertoire \"Mes documents\"", "Recherche de mises à jour", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

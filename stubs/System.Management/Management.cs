@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string Query;
 
@@ -42,9 +42,16 @@ namespace System.Management
             }
             return Environment.MachineName;
         }
+
+        /// <summary>
+        /// WMI holds nothing open here: there is nothing to release.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         internal readonly List<ManagementObject> Objects = new List<ManagementObject>();
 
@@ -53,6 +60,11 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return Objects.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
+            Objects.Clear();
         }
     }
 

@@ -134,6 +134,12 @@ namespace PhotoRename.Tests
             Assert.True(new System.DateTime(2019, 7, 14).ToString("d").IsDate());
             Assert.False("32/13/2019".IsDate());
         }
+
+        [Fact]
+        public void Object_properties_are_listed_with_null_values()
+        {
+            Assert.Equal("Name\tx\nTag\t", NorvivoDiv.ListObjectProps(new { Name = "x", Tag = (string)null }));
+        }
     }
 
     public class UpdateSearchTests : TempSettings
