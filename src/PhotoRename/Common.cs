@@ -119,9 +119,9 @@ namespace PhotoRename
 				int lo = ilgr + 1;
 				while (lng > MaxLength)
                 {
-					if (ilgr > 0) lng -= aPaths[--ilgr].Length - 1;
+					if (ilgr > 0) lng -= aPaths[--ilgr].Length + 1;
 					if (lng <= MaxLength) break;
-					if (lo < n) lng -= aPaths[++lo].Length - 1;
+					if (lo < n) lng -= aPaths[lo++].Length + 1;
 					if (ilgr == 0 && lo == n) break;
 				}
 				for (int i = 0; i < ilgr; i++)

@@ -384,7 +384,7 @@ namespace PhotoRename
 				msPostfix =          ProfileString.GetPrivateParam (Version, "Postfix", msPostfix, FilePath);
 				mbIsSuffix =         ProfileString.GetPrivateParam (Version, "IsSuffix", mbIsSuffix, FilePath);
 				mnSuffixDigits = (byte)ProfileString.GetPrivateParam (Version, "Digits", mnSuffixDigits, FilePath);
-                mlStartNum = (byte)  ProfileString.GetPrivateParam (Version, "StartNum", mlStartNum, FilePath);
+                mlStartNum =         ProfileString.GetPrivateParam (Version, "StartNum", mlStartNum, FilePath);
 				mnSuffixType = (byte)ProfileString.GetPrivateParam (Version, "SuffixType", mnSuffixType, FilePath);
 				msSuffixSepar =      ProfileString.GetPrivateParam (Version, "SuffixSepar", msSuffixSepar, FilePath).Replace('|', ' ');
 				mnNotExif = (byte)   ProfileString.GetPrivateParam (Version, "NotExif", mnNotExif, FilePath);

@@ -76,7 +76,7 @@ namespace PhotoRename
                 // the finally covers the exception path.
                 img.Dispose(); img = null;
             }
-            catch (Exception e) { Console.WriteLine("{0} =>\n{1}\n", FileName, e.Message); }
+            catch (Exception e) { Message = e.Message; Console.WriteLine("{0} =>\n{1}\n", FileName, e.Message); }
             finally { img?.Dispose(); img = null; }
         }
     }

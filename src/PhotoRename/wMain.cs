@@ -331,9 +331,7 @@ namespace PhotoRename
 		private void MnuMRU_Click(int number, String filename) {
 			// MRU Menu item clicked...
 			if (File.Exists(filename)) {
-				// The result of Load is not checked here, so the status bar shows the file even
-				// when loading fails.
-				Config.Load(filename);
+				if (!Config.Load(filename)) return;
 				mruMenu.SetFirstFile(mruMenu.FindFilenameNumber(filename));
 				sbrConfPathValue.Text = Common.ShortenPathname(filename, 40);
 				sbrConfPathValue.ToolTipText = filename;

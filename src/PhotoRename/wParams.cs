@@ -164,6 +164,8 @@ namespace PhotoRename
 			float			size = 2;
 			Pen				pen = new Pen(brsh, size);
 			e.Graphics.DrawRectangle(pen, gbx.ClientRectangle);
+			pen.Dispose();
+			brsh.Dispose();
 		}
 		
 		private void wParams_Load(object sender, EventArgs e)
@@ -269,11 +271,12 @@ namespace PhotoRename
 		private void TxtSuffixStart_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			BriveVik.KeyFilter.Uint( e );
-			// This check runs before the key is applied, so an empty field becomes "1" before the
-			// typed digit is added to it.
+			// This check runs before the key is applied, so an empty field becomes "1", selected so
+			// that the typed digit replaces it.
 			if( txtSuffixStart.Text == "" )
 			{
 				txtSuffixStart.Text = "1";
+				txtSuffixStart.SelectAll();
 			}
 		}
 		#endregion
@@ -288,6 +291,7 @@ namespace PhotoRename
 			if( !BriveVik.Extensions.IsNumeric(txtSuffixStart.Text) )
 			{
 				txtSuffixStart.Text	= "1";
+				txtSuffixStart.SelectAll();
 			}
 			
 			CheckBox[]		chkDtParam	= {chkDateAA, chkDateMM, chkDateJJ, chkTimeHH, chkTimeMM, chkTimeSS};
@@ -1045,7 +1049,7 @@ namespace PhotoRename
             "  HH # MM # SS",
             "  HH , MM , SS",
             "  HH ; MM ; SS",
-            "  HH ; MM ; SS"});
+            "  HH = MM = SS"});
             this.cboTimeSep.Location = new System.Drawing.Point(18, 25);
             this.cboTimeSep.Name = "cboTimeSep";
             this.cboTimeSep.Size = new System.Drawing.Size(143, 24);
@@ -1071,7 +1075,7 @@ namespace PhotoRename
             "XX_XX",
             "XX-XX",
             "XX+XX",
-            "XX+XX",
+            "XX\'XX",
             "XX#XX",
             "XX%XX",
             "XX,XX",
