@@ -655,7 +655,7 @@ namespace PhotoRename
 		private void AddFiles(string[] FileNames) {
 			this.UseWaitCursor = true;
 			mnuMenus.Enabled = false;
-			tbtTools.Enabled = false;
+			tbrTools.Enabled = false;
 
 			wWaiting W = new wWaiting();
 			W.Show(this);
@@ -696,7 +696,7 @@ namespace PhotoRename
 				W.Close();
 				this.UseWaitCursor = false;
 				mnuMenus.Enabled = true;
-				tbtTools.Enabled = true;
+				tbrTools.Enabled = true;
 			}
 		}
 
@@ -715,7 +715,7 @@ namespace PhotoRename
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
 			System.Windows.Forms.StatusStrip sbrStatus;
-			System.Windows.Forms.ToolStripStatusLabel sbCronfPathTitle;
+			System.Windows.Forms.ToolStripStatusLabel sbrConfPathTitle;
 			System.Windows.Forms.ToolStripStatusLabel sbrNameTitle;
 			System.Windows.Forms.ToolStripStatusLabel sbrCreateTitle;
 			System.Windows.Forms.ToolStripStatusLabel sbrModifTitle;
@@ -754,7 +754,7 @@ namespace PhotoRename
 			this.mnuHelpAutoUpdate = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuHelpUpdate = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuHelpAbout = new System.Windows.Forms.ToolStripMenuItem();
-			this.tbtTools = new System.Windows.Forms.ToolStrip();
+			this.tbrTools = new System.Windows.Forms.ToolStrip();
 			this.tbrFileQuit = new System.Windows.Forms.ToolStripButton();
 			this.tbrSep1 = new System.Windows.Forms.ToolStripSeparator();
 			this.tbrFileOpen = new System.Windows.Forms.ToolStripButton();
@@ -782,14 +782,14 @@ namespace PhotoRename
 			this.pnlImage = new System.Windows.Forms.Panel();
 			this.picPhoto = new System.Windows.Forms.PictureBox();
 			sbrStatus = new System.Windows.Forms.StatusStrip();
-			sbCronfPathTitle = new System.Windows.Forms.ToolStripStatusLabel();
+			sbrConfPathTitle = new System.Windows.Forms.ToolStripStatusLabel();
 			sbrNameTitle = new System.Windows.Forms.ToolStripStatusLabel();
 			sbrCreateTitle = new System.Windows.Forms.ToolStripStatusLabel();
 			sbrModifTitle = new System.Windows.Forms.ToolStripStatusLabel();
 			sbrFileTitle = new System.Windows.Forms.ToolStripStatusLabel();
 			sbrStatus.SuspendLayout();
 			this.mnuMenus.SuspendLayout();
-			this.tbtTools.SuspendLayout();
+			this.tbrTools.SuspendLayout();
 			this.pnlImage.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.picPhoto)).BeginInit();
 			this.SuspendLayout();
@@ -798,7 +798,7 @@ namespace PhotoRename
 			// 
 			sbrStatus.Font = new System.Drawing.Font("Arial Narrow", 8.25F);
 			sbrStatus.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            sbCronfPathTitle,
+            sbrConfPathTitle,
             this.sbrConfPathValue,
             sbrNameTitle,
             this.sbrNameValue,
@@ -816,11 +816,11 @@ namespace PhotoRename
 			sbrStatus.TabIndex = 2;
 			sbrStatus.Text = "statusStrip1";
 			// 
-			// sbCronfPathTitle
+			// sbrConfPathTitle
 			// 
-			sbCronfPathTitle.Name = "sbCronfPathTitle";
-			sbCronfPathTitle.Size = new System.Drawing.Size(108, 19);
-			sbCronfPathTitle.Text = "Fichier de configuration :";
+			sbrConfPathTitle.Name = "sbrConfPathTitle";
+			sbrConfPathTitle.Size = new System.Drawing.Size(108, 19);
+			sbrConfPathTitle.Text = "Fichier de configuration :";
 			// 
 			// sbrConfPathValue
 			// 
@@ -1125,9 +1125,9 @@ namespace PhotoRename
 			this.mnuHelpAbout.Text = "Au &Sujet de";
 			this.mnuHelpAbout.Click += new System.EventHandler(this.MnuHelpAbout_Click);
 			// 
-			// tbtTools
+			// tbrTools
 			// 
-			this.tbtTools.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.tbrTools.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tbrFileQuit,
             this.tbrSep1,
             this.tbrFileOpen,
@@ -1146,11 +1146,11 @@ namespace PhotoRename
             this.tbrActionRename,
             this.tbrSep4,
             this.tbrHelpHelp});
-			this.tbtTools.Location = new System.Drawing.Point(0, 24);
-			this.tbtTools.Name = "tbtTools";
-			this.tbtTools.Size = new System.Drawing.Size(1228, 39);
-			this.tbtTools.TabIndex = 1;
-			this.tbtTools.Text = "toolStrip1";
+			this.tbrTools.Location = new System.Drawing.Point(0, 24);
+			this.tbrTools.Name = "tbrTools";
+			this.tbrTools.Size = new System.Drawing.Size(1228, 39);
+			this.tbrTools.TabIndex = 1;
+			this.tbrTools.Text = "toolStrip1";
 			// 
 			// tbrFileQuit
 			// 
@@ -1409,7 +1409,7 @@ namespace PhotoRename
 			this.Controls.Add(this.splitter1);
 			this.Controls.Add(this.lvwFiles);
 			this.Controls.Add(sbrStatus);
-			this.Controls.Add(this.tbtTools);
+			this.Controls.Add(this.tbrTools);
 			this.Controls.Add(this.mnuMenus);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MainMenuStrip = this.mnuMenus;
@@ -1422,8 +1422,8 @@ namespace PhotoRename
 			sbrStatus.PerformLayout();
 			this.mnuMenus.ResumeLayout(false);
 			this.mnuMenus.PerformLayout();
-			this.tbtTools.ResumeLayout(false);
-			this.tbtTools.PerformLayout();
+			this.tbrTools.ResumeLayout(false);
+			this.tbrTools.PerformLayout();
 			this.pnlImage.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.picPhoto)).EndInit();
 			this.ResumeLayout(false);
@@ -1478,7 +1478,7 @@ namespace PhotoRename
 		private Splitter splitter1;
 		private Panel pnlImage;
 		private ImageList imlList;
-		private ToolStrip tbtTools;
+		private ToolStrip tbrTools;
 		private ToolStripButton tbrFileOpen;
 		private ToolStripButton tbrFileSave;
 		private ToolStripSeparator toolStripSeparator1;
