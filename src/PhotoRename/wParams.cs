@@ -22,23 +22,23 @@ namespace PhotoRename
 		private TabPage			tabPage1;
 		private Panel			Page1;
 		private Label			label2;
-		private TabControl		pnlDateTime;
+		private TabControl		tabParams;
 		private Panel			panel3;
 		private Button			btnOk;
 		private Button			btnCancel;
 		private Label			label4;
-		private Panel			pnlPostfix;
+		private Panel			pnlDateTime;
 		private Panel			pnlPrefix;
 		private TabPage			tabPage3;
-		private Panel			pnlSuffix;
+		private Panel			pnlNonExif;
 		private TabPage			tabPage4;
 		private Panel			panel4;
 		private TabPage			tabPage5;
-		private Panel			pnpNonExif;
+		private Panel			pnlTimeOffsetHelp;
 		private TabPage			tabPage6;
-		private Panel			pnlExtension;
+		private Panel			pnlTimeOffset;
 		private StatusStrip		sbrResult;
-		private ToolStripStatusLabel tbrFormatText;
+		private ToolStripStatusLabel sbrFormatText;
 		private GroupBox		gbxPrePosFix;
 		private Label			label3;
 		private Label			label1;
@@ -107,11 +107,11 @@ namespace PhotoRename
 		{
 			InitializeComponent();
 			
-			Pages = new Panel[pnlDateTime.TabCount];
+			Pages = new Panel[tabParams.TabCount];
 			
-			for(int i=0; i<pnlDateTime.TabCount; i++)
+			for(int i=0; i<tabParams.TabCount; i++)
 			{
-				Panel	pnl = pnlDateTime.TabPages[i].Controls[0] as Panel;
+				Panel	pnl = tabParams.TabPages[i].Controls[0] as Panel;
 
 				if( pnl != null )
 				{
@@ -125,7 +125,7 @@ namespace PhotoRename
 			}
 			// Disposing the tab control is safe only after its panels have been reparented;
 			// otherwise they would be disposed with it.
-			pnlDateTime.Dispose();
+			tabParams.Dispose();
 			
 			foreach( Control ctl in BriveVik.NorvivoDiv.GetChildren(this) )
 			{
@@ -335,7 +335,7 @@ namespace PhotoRename
 			// The preview always shows the suffix numbered from 0, whatever start index the user
 			// entered.
 			Cls.SuffixStartNum = 0;
-			tbrFormatText.Text = Cls.FormatName(sDate, "", sDate, "");
+			sbrFormatText.Text = Cls.FormatName(sDate, "", sDate, "");
 		}
 		#endregion
 		#region FillConfigClass
@@ -589,7 +589,7 @@ namespace PhotoRename
             System.Windows.Forms.Label label7;
             System.Windows.Forms.Label label12;
             System.Windows.Forms.Label label6;
-            System.Windows.Forms.ToolStripStatusLabel tbrFormatLabel;
+            System.Windows.Forms.ToolStripStatusLabel sbrFormatLabel;
             System.Windows.Forms.Label label5;
             System.Windows.Forms.GroupBox groupBox1;
             System.Windows.Forms.Label label9;
@@ -633,7 +633,7 @@ namespace PhotoRename
             label7 = new System.Windows.Forms.Label();
             label12 = new System.Windows.Forms.Label();
             label6 = new System.Windows.Forms.Label();
-            tbrFormatLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            sbrFormatLabel = new System.Windows.Forms.ToolStripStatusLabel();
             label5 = new System.Windows.Forms.Label();
             groupBox1 = new System.Windows.Forms.GroupBox();
             this.chkDateAA = new System.Windows.Forms.CheckBox();
@@ -657,7 +657,7 @@ namespace PhotoRename
             label11 = new System.Windows.Forms.Label();
             this.tvwProperties = new System.Windows.Forms.TreeView();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.pnlPostfix = new System.Windows.Forms.Panel();
+            this.pnlDateTime = new System.Windows.Forms.Panel();
             label13 = new System.Windows.Forms.Label();
             label19 = new System.Windows.Forms.Label();
             this.tabPage1 = new System.Windows.Forms.TabPage();
@@ -673,9 +673,9 @@ namespace PhotoRename
             this.label1 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.pnlDateTime = new System.Windows.Forms.TabControl();
+            this.tabParams = new System.Windows.Forms.TabControl();
             this.tabPage3 = new System.Windows.Forms.TabPage();
-            this.pnlSuffix = new System.Windows.Forms.Panel();
+            this.pnlNonExif = new System.Windows.Forms.Panel();
             label15 = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.optNotExifAsk = new System.Windows.Forms.RadioButton();
@@ -693,12 +693,12 @@ namespace PhotoRename
             label16 = new System.Windows.Forms.Label();
             label18 = new System.Windows.Forms.Label();
             this.tabPage5 = new System.Windows.Forms.TabPage();
-            this.pnpNonExif = new System.Windows.Forms.Panel();
+            this.pnlTimeOffsetHelp = new System.Windows.Forms.Panel();
             label17 = new System.Windows.Forms.Label();
             txtTimeOffsetHelp = new System.Windows.Forms.TextBox();
             label21 = new System.Windows.Forms.Label();
             this.tabPage6 = new System.Windows.Forms.TabPage();
-            this.pnlExtension = new System.Windows.Forms.Panel();
+            this.pnlTimeOffset = new System.Windows.Forms.Panel();
             label27 = new System.Windows.Forms.Label();
             this.label28 = new System.Windows.Forms.Label();
             this.label26 = new System.Windows.Forms.Label();
@@ -716,30 +716,30 @@ namespace PhotoRename
             this.btnOk = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.sbrResult = new System.Windows.Forms.StatusStrip();
-            this.tbrFormatText = new System.Windows.Forms.ToolStripStatusLabel();
+            this.sbrFormatText = new System.Windows.Forms.ToolStripStatusLabel();
             gbxSuffix.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.updDigits)).BeginInit();
             groupBox1.SuspendLayout();
             groupBox2.SuspendLayout();
             groupBox3.SuspendLayout();
             this.tabPage2.SuspendLayout();
-            this.pnlPostfix.SuspendLayout();
+            this.pnlDateTime.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.Page1.SuspendLayout();
             this.pnlPrefix.SuspendLayout();
             this.gbxPrePosFix.SuspendLayout();
-            this.pnlDateTime.SuspendLayout();
+            this.tabParams.SuspendLayout();
             this.tabPage3.SuspendLayout();
-            this.pnlSuffix.SuspendLayout();
+            this.pnlNonExif.SuspendLayout();
             this.groupBox4.SuspendLayout();
             this.tabPage4.SuspendLayout();
             this.panel4.SuspendLayout();
             this.panel1.SuspendLayout();
             this.groupBox5.SuspendLayout();
             this.tabPage5.SuspendLayout();
-            this.pnpNonExif.SuspendLayout();
+            this.pnlTimeOffsetHelp.SuspendLayout();
             this.tabPage6.SuspendLayout();
-            this.pnlExtension.SuspendLayout();
+            this.pnlTimeOffset.SuspendLayout();
             this.panel3.SuspendLayout();
             this.sbrResult.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picHelp)).BeginInit();
@@ -860,11 +860,11 @@ namespace PhotoRename
             label6.TabIndex = 2;
             label6.Text = "Indice de départ :";
             // 
-            // tbrFormatLabel
+            // sbrFormatLabel
             // 
-            tbrFormatLabel.Name = "tbrFormatLabel";
-            tbrFormatLabel.Size = new System.Drawing.Size(80, 25);
-            tbrFormatLabel.Text = "Format final : ";
+            sbrFormatLabel.Name = "sbrFormatLabel";
+            sbrFormatLabel.Size = new System.Drawing.Size(80, 25);
+            sbrFormatLabel.Text = "Format final : ";
             // 
             // label5
             // 
@@ -1150,7 +1150,7 @@ namespace PhotoRename
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.pnlPostfix);
+            this.tabPage2.Controls.Add(this.pnlDateTime);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
@@ -1159,18 +1159,18 @@ namespace PhotoRename
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
-            // pnlPostfix
+            // pnlDateTime
             // 
-            this.pnlPostfix.BackColor = System.Drawing.SystemColors.Control;
-            this.pnlPostfix.Controls.Add(label19);
-            this.pnlPostfix.Controls.Add(groupBox3);
-            this.pnlPostfix.Controls.Add(groupBox2);
-            this.pnlPostfix.Controls.Add(groupBox1);
-            this.pnlPostfix.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlPostfix.Location = new System.Drawing.Point(3, 3);
-            this.pnlPostfix.Name = "pnlPostfix";
-            this.pnlPostfix.Size = new System.Drawing.Size(274, 290);
-            this.pnlPostfix.TabIndex = 0;
+            this.pnlDateTime.BackColor = System.Drawing.SystemColors.Control;
+            this.pnlDateTime.Controls.Add(label19);
+            this.pnlDateTime.Controls.Add(groupBox3);
+            this.pnlDateTime.Controls.Add(groupBox2);
+            this.pnlDateTime.Controls.Add(groupBox1);
+            this.pnlDateTime.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlDateTime.Location = new System.Drawing.Point(3, 3);
+            this.pnlDateTime.Name = "pnlDateTime";
+            this.pnlDateTime.Size = new System.Drawing.Size(274, 290);
+            this.pnlDateTime.TabIndex = 0;
             // 
             // label13
             // 
@@ -1320,25 +1320,25 @@ namespace PhotoRename
             this.label2.TabIndex = 0;
             this.label2.Text = "Page 1";
             // 
-            // pnlDateTime
+            // tabParams
             // 
-            this.pnlDateTime.Controls.Add(this.tabPage1);
-            this.pnlDateTime.Controls.Add(this.tabPage2);
-            this.pnlDateTime.Controls.Add(this.tabPage3);
-            this.pnlDateTime.Controls.Add(this.tabPage4);
-            this.pnlDateTime.Controls.Add(this.tabPage5);
-            this.pnlDateTime.Controls.Add(this.tabPage6);
-            this.pnlDateTime.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnlDateTime.Location = new System.Drawing.Point(180, 30);
-            this.pnlDateTime.Name = "pnlDateTime";
-            this.pnlDateTime.SelectedIndex = 0;
-            this.pnlDateTime.Size = new System.Drawing.Size(288, 322);
-            this.pnlDateTime.TabIndex = 2;
-            this.pnlDateTime.Visible = false;
+            this.tabParams.Controls.Add(this.tabPage1);
+            this.tabParams.Controls.Add(this.tabPage2);
+            this.tabParams.Controls.Add(this.tabPage3);
+            this.tabParams.Controls.Add(this.tabPage4);
+            this.tabParams.Controls.Add(this.tabPage5);
+            this.tabParams.Controls.Add(this.tabPage6);
+            this.tabParams.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tabParams.Location = new System.Drawing.Point(180, 30);
+            this.tabParams.Name = "tabParams";
+            this.tabParams.SelectedIndex = 0;
+            this.tabParams.Size = new System.Drawing.Size(288, 322);
+            this.tabParams.TabIndex = 2;
+            this.tabParams.Visible = false;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.pnlSuffix);
+            this.tabPage3.Controls.Add(this.pnlNonExif);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Size = new System.Drawing.Size(280, 296);
@@ -1346,18 +1346,18 @@ namespace PhotoRename
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
-            // pnlSuffix
+            // pnlNonExif
             // 
-            this.pnlSuffix.BackColor = System.Drawing.SystemColors.Control;
-            this.pnlSuffix.Controls.Add(label15);
-            this.pnlSuffix.Controls.Add(this.groupBox4);
-            this.pnlSuffix.Controls.Add(label14);
-            this.pnlSuffix.Controls.Add(label13);
-            this.pnlSuffix.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlSuffix.Location = new System.Drawing.Point(0, 0);
-            this.pnlSuffix.Name = "pnlSuffix";
-            this.pnlSuffix.Size = new System.Drawing.Size(280, 296);
-            this.pnlSuffix.TabIndex = 0;
+            this.pnlNonExif.BackColor = System.Drawing.SystemColors.Control;
+            this.pnlNonExif.Controls.Add(label15);
+            this.pnlNonExif.Controls.Add(this.groupBox4);
+            this.pnlNonExif.Controls.Add(label14);
+            this.pnlNonExif.Controls.Add(label13);
+            this.pnlNonExif.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlNonExif.Location = new System.Drawing.Point(0, 0);
+            this.pnlNonExif.Name = "pnlNonExif";
+            this.pnlNonExif.Size = new System.Drawing.Size(280, 296);
+            this.pnlNonExif.TabIndex = 0;
             // 
             // label15
             // 
@@ -1531,7 +1531,7 @@ namespace PhotoRename
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.pnpNonExif);
+            this.tabPage5.Controls.Add(this.pnlTimeOffsetHelp);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Size = new System.Drawing.Size(280, 296);
@@ -1539,17 +1539,17 @@ namespace PhotoRename
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
-            // pnpNonExif
+            // pnlTimeOffsetHelp
             // 
-            this.pnpNonExif.BackColor = System.Drawing.SystemColors.Control;
-            this.pnpNonExif.Controls.Add(txtTimeOffsetHelp);
-            this.pnpNonExif.Controls.Add(label21);
-            this.pnpNonExif.Controls.Add(label17);
-            this.pnpNonExif.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnpNonExif.Location = new System.Drawing.Point(0, 0);
-            this.pnpNonExif.Name = "pnpNonExif";
-            this.pnpNonExif.Size = new System.Drawing.Size(280, 296);
-            this.pnpNonExif.TabIndex = 2;
+            this.pnlTimeOffsetHelp.BackColor = System.Drawing.SystemColors.Control;
+            this.pnlTimeOffsetHelp.Controls.Add(txtTimeOffsetHelp);
+            this.pnlTimeOffsetHelp.Controls.Add(label21);
+            this.pnlTimeOffsetHelp.Controls.Add(label17);
+            this.pnlTimeOffsetHelp.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlTimeOffsetHelp.Location = new System.Drawing.Point(0, 0);
+            this.pnlTimeOffsetHelp.Name = "pnlTimeOffsetHelp";
+            this.pnlTimeOffsetHelp.Size = new System.Drawing.Size(280, 296);
+            this.pnlTimeOffsetHelp.TabIndex = 2;
             // 
             // label17
             // 
@@ -1584,7 +1584,7 @@ namespace PhotoRename
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.pnlExtension);
+            this.tabPage6.Controls.Add(this.pnlTimeOffset);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Size = new System.Drawing.Size(280, 296);
@@ -1592,26 +1592,26 @@ namespace PhotoRename
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
-            // pnlExtension
+            // pnlTimeOffset
             // 
-            this.pnlExtension.BackColor = System.Drawing.SystemColors.Control;
-            this.pnlExtension.Controls.Add(label27);
-            this.pnlExtension.Controls.Add(this.label26);
-            this.pnlExtension.Controls.Add(this.label28);
-            this.pnlExtension.Controls.Add(this.label25);
-            this.pnlExtension.Controls.Add(this.label24);
-            this.pnlExtension.Controls.Add(this.label23);
-            this.pnlExtension.Controls.Add(this.txtTimeDiff);
-            this.pnlExtension.Controls.Add(this.txtTimeReal);
-            this.pnlExtension.Controls.Add(this.txtTimeExif);
-            this.pnlExtension.Controls.Add(this.chkTimeOffsetFile);
-            this.pnlExtension.Controls.Add(this.chkTimeOffsetApply);
-            this.pnlExtension.Controls.Add(label22);
-            this.pnlExtension.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlExtension.Location = new System.Drawing.Point(0, 0);
-            this.pnlExtension.Name = "pnlExtension";
-            this.pnlExtension.Size = new System.Drawing.Size(280, 296);
-            this.pnlExtension.TabIndex = 0;
+            this.pnlTimeOffset.BackColor = System.Drawing.SystemColors.Control;
+            this.pnlTimeOffset.Controls.Add(label27);
+            this.pnlTimeOffset.Controls.Add(this.label26);
+            this.pnlTimeOffset.Controls.Add(this.label28);
+            this.pnlTimeOffset.Controls.Add(this.label25);
+            this.pnlTimeOffset.Controls.Add(this.label24);
+            this.pnlTimeOffset.Controls.Add(this.label23);
+            this.pnlTimeOffset.Controls.Add(this.txtTimeDiff);
+            this.pnlTimeOffset.Controls.Add(this.txtTimeReal);
+            this.pnlTimeOffset.Controls.Add(this.txtTimeExif);
+            this.pnlTimeOffset.Controls.Add(this.chkTimeOffsetFile);
+            this.pnlTimeOffset.Controls.Add(this.chkTimeOffsetApply);
+            this.pnlTimeOffset.Controls.Add(label22);
+            this.pnlTimeOffset.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlTimeOffset.Location = new System.Drawing.Point(0, 0);
+            this.pnlTimeOffset.Name = "pnlTimeOffset";
+            this.pnlTimeOffset.Size = new System.Drawing.Size(280, 296);
+            this.pnlTimeOffset.TabIndex = 0;
             // 
             // label27
             // 
@@ -1770,22 +1770,22 @@ namespace PhotoRename
             this.sbrResult.AutoSize = false;
             this.sbrResult.Dock = System.Windows.Forms.DockStyle.Top;
             this.sbrResult.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            tbrFormatLabel,
-            this.tbrFormatText});
+            sbrFormatLabel,
+            this.sbrFormatText});
             this.sbrResult.Location = new System.Drawing.Point(0, 0);
             this.sbrResult.Name = "sbrResult";
             this.sbrResult.Size = new System.Drawing.Size(468, 30);
             this.sbrResult.TabIndex = 0;
             this.sbrResult.Text = "statusStrip1";
             // 
-            // tbrFormatText
+            // sbrFormatText
             // 
-            this.tbrFormatText.BackColor = System.Drawing.SystemColors.Info;
-            this.tbrFormatText.BorderStyle = System.Windows.Forms.Border3DStyle.Sunken;
-            this.tbrFormatText.Name = "tbrFormatText";
-            this.tbrFormatText.Size = new System.Drawing.Size(373, 25);
-            this.tbrFormatText.Spring = true;
-            this.tbrFormatText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.sbrFormatText.BackColor = System.Drawing.SystemColors.Info;
+            this.sbrFormatText.BorderStyle = System.Windows.Forms.Border3DStyle.Sunken;
+            this.sbrFormatText.Name = "sbrFormatText";
+            this.sbrFormatText.Size = new System.Drawing.Size(373, 25);
+            this.sbrFormatText.Spring = true;
+            this.sbrFormatText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // wParams
             // 
@@ -1794,7 +1794,7 @@ namespace PhotoRename
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(468, 376);
             this.ControlBox = false;
-            this.Controls.Add(this.pnlDateTime);
+            this.Controls.Add(this.tabParams);
             this.Controls.Add(this.tvwProperties);
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.sbrResult);
@@ -1817,8 +1817,8 @@ namespace PhotoRename
             groupBox3.ResumeLayout(false);
             groupBox3.PerformLayout();
             this.tabPage2.ResumeLayout(false);
-            this.pnlPostfix.ResumeLayout(false);
-            this.pnlPostfix.PerformLayout();
+            this.pnlDateTime.ResumeLayout(false);
+            this.pnlDateTime.PerformLayout();
             this.tabPage1.ResumeLayout(false);
             this.Page1.ResumeLayout(false);
             this.Page1.PerformLayout();
@@ -1826,10 +1826,10 @@ namespace PhotoRename
             this.pnlPrefix.PerformLayout();
             this.gbxPrePosFix.ResumeLayout(false);
             this.gbxPrePosFix.PerformLayout();
-            this.pnlDateTime.ResumeLayout(false);
+            this.tabParams.ResumeLayout(false);
             this.tabPage3.ResumeLayout(false);
-            this.pnlSuffix.ResumeLayout(false);
-            this.pnlSuffix.PerformLayout();
+            this.pnlNonExif.ResumeLayout(false);
+            this.pnlNonExif.PerformLayout();
             this.groupBox4.ResumeLayout(false);
             this.groupBox4.PerformLayout();
             this.tabPage4.ResumeLayout(false);
@@ -1839,11 +1839,11 @@ namespace PhotoRename
             this.groupBox5.ResumeLayout(false);
             this.groupBox5.PerformLayout();
             this.tabPage5.ResumeLayout(false);
-            this.pnpNonExif.ResumeLayout(false);
-            this.pnpNonExif.PerformLayout();
+            this.pnlTimeOffsetHelp.ResumeLayout(false);
+            this.pnlTimeOffsetHelp.PerformLayout();
             this.tabPage6.ResumeLayout(false);
-            this.pnlExtension.ResumeLayout(false);
-            this.pnlExtension.PerformLayout();
+            this.pnlTimeOffset.ResumeLayout(false);
+            this.pnlTimeOffset.PerformLayout();
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
             this.sbrResult.ResumeLayout(false);
