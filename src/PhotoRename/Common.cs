@@ -229,7 +229,7 @@ namespace PhotoRename
 					do
                     {
 						Item.Text = "{$}" + "_" + Item.Text;
-						sTempName = Path.Combine(Item.SubItems[1].Text, Item.Text);
+						sTempName = Path.Combine(Item.SubItems[(int)ColNames.Path].Text, Item.Text);
                     } while (File.Exists(sTempName));
 					try
 					{
@@ -309,7 +309,7 @@ namespace PhotoRename
 					{
 						if (Item.Text.Left("{$}_".Length) == "{$}_")
 							Item.Text = Item.Text.Replace("{$}_", "");
-						File.Move(Item.Name, Path.Combine(Path.Combine(Item.SubItems[1].Text, Item.Text)));
+						File.Move(Item.Name, Path.Combine(Path.Combine(Item.SubItems[(int)ColNames.Path].Text, Item.Text)));
 					}
 					else
 					{
@@ -331,7 +331,7 @@ namespace PhotoRename
 						// then the counter goes up until a free name is found.
 						for (; ; )
 						{
-							newname = Path.Combine(Item.SubItems[1].Text, sFormattedDate + (isSuffix ? msSepar : "")
+							newname = Path.Combine(Item.SubItems[(int)ColNames.Path].Text, sFormattedDate + (isSuffix ? msSepar : "")
 									+ (isSuffix ? Common.FormatIndice(lSuffixValue, SuffixMask) : "") + sExt);
 							if (!File.Exists(newname)) break;
 							if (!isSuffix) isSuffix = true;
@@ -355,7 +355,7 @@ namespace PhotoRename
 				Item.Name = null;
 			foreach (ListViewItem Item in Items)
 			{
-				Item.Name = Path.Combine(Item.SubItems[1].Text, Item.Text);
+				Item.Name = Path.Combine(Item.SubItems[(int)ColNames.Path].Text, Item.Text);
 			}
 
 			if (Msg != "")

@@ -72,11 +72,7 @@ namespace PhotoRename
 			for (int i = 0; i < this.lvwFiles.Columns.Count; i++) this.lvwFiles.Columns[i].Width = ProfileString.GetIniParam("Columns", i.ToString(), this.lvwFiles.Columns[i].Width);
 
 			// charge la configuration par défaut (à côté du fichier ini)
-			string IniDir = Path.GetDirectoryName(ProfileString.IniFileName);
-			string IniName = Path.GetFileNameWithoutExtension(ProfileString.IniFileName);
-			// The default configuration shares the ini file's folder and base name, with the .prc
-			// extension.
-			string DefConfig = Path.Combine(IniDir, IniName + ".prc");
+			string DefConfig = Common.DefaultConfName();
 			if (File.Exists(DefConfig))
 				Config.Load(DefConfig);
 
@@ -92,12 +88,12 @@ namespace PhotoRename
 			// A .prc argument loads a configuration. Any other argument list is treated as photos,
 			// and all of its entries except the program path are passed to AddFiles.
 			if (Args.Length > 1 && File.Exists(Args[1]))
-				if (Path.GetExtension(Args[1]) == ".prc") {
+				if (Path.GetExtension(Args[1]) == Common.ConfigFileExt) {
 					if (Config.Load(Args[1])) {
 						ProfileString.SetIniParam("Files", "LastConfig", Args[1]);
 						mruMenu.AddFile(Args[1]);
 						mruMenu.SetFirstFile(mruMenu.FindFilenameNumber(Args[1]));
-						sbrConfPathValue.Text = Common.ShortenPathname(Args[1], 40);
+						sbrConfPathValue.Text = Common.ShortenPathname(Args[1], Common.MaxPathLength);
 						sbrConfPathValue.ToolTipText = Args[1];
 					}
 				}
@@ -226,7 +222,7 @@ namespace PhotoRename
 		//---------------------------------------------------------
 		private void MnuFileSaveAs_Click(object sender, EventArgs e) {
 			SaveFileDialog Sa = new SaveFileDialog();
-			Sa.Filter = "Fichiers de configuration PhotoRename (*.prc)|*.prc|Tous les fichiers|*.*";
+			Sa.Filter = Common.ConfFilter;
 
 			string LastConfig = ProfileString.GetIniParam("Files", "LastConfig", "");
 			string LastPath = "";
@@ -246,7 +242,7 @@ namespace PhotoRename
 				ProfileString.SetIniParam("Files", "LastConfig", Sa.FileName);
 				mruMenu.AddFile(Sa.FileName);
 				mruMenu.SetFirstFile(mruMenu.FindFilenameNumber(Sa.FileName));
-				sbrConfPathValue.Text = Common.ShortenPathname(Sa.FileName, 40);
+				sbrConfPathValue.Text = Common.ShortenPathname(Sa.FileName, Common.MaxPathLength);
 				sbrConfPathValue.ToolTipText = Sa.FileName;
 			}
 			else {
@@ -261,7 +257,7 @@ namespace PhotoRename
 			int Steps = 0;
 			try {
 				OpenFileDialog Fo = new OpenFileDialog();
-				Fo.Filter = "Fichiers de configuration PhotoRename (*.prc)|*.prc|Tous les fichiers|*.*";
+				Fo.Filter = Common.ConfFilter;
 
 				string LastConfig = ProfileString.GetIniParam("Files", "LastConfig", "");
 				string LastPath = "";
@@ -297,7 +293,7 @@ namespace PhotoRename
 						ProfileString.SetIniParam("Files", "LastConfig", Fo.FileName);
 						mruMenu.AddFile(Fo.FileName);
 						mruMenu.SetFirstFile(mruMenu.FindFilenameNumber(Fo.FileName));
-						sbrConfPathValue.Text = Common.ShortenPathname(Fo.FileName, 40);
+						sbrConfPathValue.Text = Common.ShortenPathname(Fo.FileName, Common.MaxPathLength);
 						sbrConfPathValue.ToolTipText = Fo.FileName;
 						// réaffiche la première image dans le panneau à droite (avec la nouvelle configuration)
 						if (this.lvwFiles.SelectedItems.Count > 0) {
@@ -333,7 +329,7 @@ namespace PhotoRename
 			if (File.Exists(filename)) {
 				if (!Config.Load(filename)) return;
 				mruMenu.SetFirstFile(mruMenu.FindFilenameNumber(filename));
-				sbrConfPathValue.Text = Common.ShortenPathname(filename, 40);
+				sbrConfPathValue.Text = Common.ShortenPathname(filename, Common.MaxPathLength);
 				sbrConfPathValue.ToolTipText = filename;
 			}
 			else {
@@ -524,16 +520,15 @@ namespace PhotoRename
 				if (Dt.Ticks == 0) {
 					Dt = Photo.CreateDate;
 					if (Dt > Photo.ModifDate) Dt = Photo.ModifDate;
-					// NotExif selects the fallback: 0 uses the file date, or DefDate when that
-					// date is zero too; 1 keeps the current file name; any other value shows
-					// ToAsk.
-					if (Config.NotExif == 0) {
+					// NotExif selects the fallback: the file date, or DefDate when that date is
+					// zero too; the current file name; ToAsk for any other value.
+					if (Config.NotExif == (int)Not.UseFileDate) {
 						if (Dt.Ticks > 0)
 							NomBrut = Config.FormatGDH(Dt - Config.DateOffset);
 						else
 							NomBrut = Config.DefDate;
 					}
-					else if (Config.NotExif == 1) {
+					else if (Config.NotExif == (int)Not.KeepName) {
 						NomBrut = e.Item.Text;
 					}
 					else

@@ -93,7 +93,7 @@ namespace PhotoRename
 		}
 		#endregion
 		
-		private string[]			SeparCharList = { "Aucun", "_", "-", SuffixSpace, "+", "'", "%", ",", ";", "=" };
+		private string[]			SeparCharList = { SuffixeNone, "_", "-", SuffixSpace, "+", "'", "%", ",", ";", "=" };
 		
 		private const string		SuffixSpace = "Espace";
 		private const string		SuffixeNone = "Aucun";
@@ -344,7 +344,7 @@ namespace PhotoRename
 			Cls.Prefix			= txtPrefixe.Text;
 			Cls.Postfix			= txtPostFixe.Text;
 			Cls.IsSuffix		= chkSuffixe.Checked;
-			Cls.SuffixType		= (byte)(optSuffixeAlpha.Checked ? 1 : 0);
+			Cls.SuffixType		= (byte)(optSuffixeAlpha.Checked ? Suffix.Letters : 0);
 			Cls.SuffixDigits	= (byte)updDigits.Value;
 			if( cboSuffixSepar.Text == SuffixeNone )
 			{
@@ -383,13 +383,10 @@ namespace PhotoRename
 			
 			Cls.SuffixStartNum	= int.Parse( txtSuffixStart.Text );
 
-			// NotExif codes: 0 uses the file date, 1 leaves the file unrenamed, 2 asks for a name.
-			// LoadConfig uses the same codes.
-			Cls.NotExif			= (byte)( optNotExifFile.Checked ? 0 : (optNotExifAsk.Checked ? 2 : 1));
+			Cls.NotExif			= (byte)( optNotExifFile.Checked ? Not.UseFileDate : (optNotExifAsk.Checked ? Not.AskForDate : Not.KeepName));
 
-			// Extension codes: 0 leaves the extension as is, 1 forces lowercase, 2 forces
-			// uppercase.
-			Cls.Extension		= (byte)( optExtMin.Checked ? 1 : (optExtMaj.Checked ? 2 : 0));
+			// Extension 0 leaves the extension as it is.
+			Cls.Extension		= (byte)( optExtMin.Checked ? Extension.Lowercase : (optExtMaj.Checked ? Extension.Uppercase : 0));
 
 			Cls.Jpeg2jpg		= chkJpeg2jpg.Checked;
 			
@@ -413,7 +410,7 @@ namespace PhotoRename
 			txtPrefixe.Text			= Cls.Prefix;
 			txtPostFixe.Text		= Cls.Postfix;
 			chkSuffixe.Checked		= Cls.IsSuffix;
-			optSuffixeAlpha.Checked	= Cls.SuffixType == 1;
+			optSuffixeAlpha.Checked	= Cls.SuffixType == (int)Suffix.Letters;
 			optSuffixeNum.Checked	= !optSuffixeAlpha.Checked;
 			updDigits.Value			= Cls.SuffixDigits;
 			string	s				= Cls.SuffixSepar;
@@ -480,13 +477,13 @@ namespace PhotoRename
 
 			txtSuffixStart.Text		= Cls.SuffixStartNum.ToString();
 
-			optNotExifFile.Checked	= (Cls.NotExif == 0);
-			optNotExifAsk.Checked	= (Cls.NotExif == 2);
-			optNotExifNone.Checked	= (Cls.NotExif == 1);
+			optNotExifFile.Checked	= (Cls.NotExif == (int)Not.UseFileDate);
+			optNotExifAsk.Checked	= (Cls.NotExif == (int)Not.AskForDate);
+			optNotExifNone.Checked	= (Cls.NotExif == (int)Not.KeepName);
 			
 			optExtNone.Checked		= (Cls.Extension == 0);
-			optExtMin.Checked		= (Cls.Extension == 1);
-			optExtMaj.Checked		= (Cls.Extension == 2);
+			optExtMin.Checked		= (Cls.Extension == (int)Extension.Lowercase);
+			optExtMaj.Checked		= (Cls.Extension == (int)Extension.Uppercase);
 
 			chkJpeg2jpg.Checked		= Cls.Jpeg2jpg;
 			
