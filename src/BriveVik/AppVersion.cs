@@ -68,10 +68,9 @@ namespace BriveVik
         {
             // retourne la chaine de la version à partir de sa valeur int32
             int iv1, iv2, iv3;
-            // Integer division already truncates, so Floor has no further effect. 2005017 gives 2,
-            // then 5, then 17.
-            iv1 = (int)Math.Floor((float)(Value / 1000000));
-            iv2 = (int)Math.Floor((float)((Value - iv1 * 1000000) / 1000));
+            // 2005017 gives 2, then 5, then 17.
+            iv1 = Value / 1000000;
+            iv2 = (Value - iv1 * 1000000) / 1000;
             iv3 = Value - iv1 * 1000000 - iv2 * 1000;
 
             return string.Format("{0}.{1}.{2}", iv1, iv2, iv3);

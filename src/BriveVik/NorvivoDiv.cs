@@ -231,14 +231,11 @@ namespace BriveVik
                 var writer = XmlWriter.Create(ms);
                 xw.Serialize(writer, Srce);
                 writer.Close();
-                byte[] b = new byte[ms.Length];
-                ms.Read(b, 0, b.Length);
-                // Rewind before deserializing; the Read just above leaves the position at the end.
+                // Rewind before deserializing; writing leaves the position at the end.
                 ms.Position = 0;
                 var reader = XmlReader.Create(ms);
                 var res = xw.Deserialize(reader);
                 reader.Close();
-                ms.Dispose();
                 return res;
             }
         }

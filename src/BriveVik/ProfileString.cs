@@ -50,10 +50,6 @@ namespace BriveVik
         {
             SetPrivateParam(Section, Key, Value, IniFileName);
         }
-        public static void SetIniParam(string Section, string Key, float Value)
-        {
-            SetPrivateParam(Section, Key, Value.ToString(CultureInfo.InvariantCulture), IniFileName);
-        }
 
         /// <summary>
         /// Removes the keys whose value is empty, then the sections left without a key.

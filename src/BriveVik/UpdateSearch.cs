@@ -28,8 +28,6 @@ namespace BriveVik
 
 		static public void DoUpdSearch(bool CalledByMenu = false)
 		{
-	        string curver = Application.ProductVersion;
-
 	        WebClient wc = new WebClient();
 			string NewVersion;
 			try {
@@ -65,7 +63,6 @@ namespace BriveVik
 	            
 	            string newvernum = m.Groups[0].Value;
 	            float newvnum = float.Parse(m.Groups[1].Value) + float.Parse(m.Groups[2].Value) / 1000 + float.Parse(m.Groups[3].Value) / 1000000;
-	            string.Format("Cur={0}, new={1}", curvnum, newvnum);
 
 	            if (newvnum <= curvnum) {
 					if (CalledByMenu) {
@@ -137,11 +134,9 @@ namespace BriveVik
 			get {
 	            // return application version (only 3 first numbers)
 	            string ver = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
-				string junk = "";
-
 				// we want RRR.ss.bbb				
 				string[] tb = ver.Split('.');
-				junk = tb[0];
+				string junk = tb[0];
 				if (tb.Length > 1) {
 					junk += "." + tb[1];
 				}

@@ -228,7 +228,7 @@ namespace PhotoRename
 					// is free.
 					do
                     {
-						Item.Text = "{$}" + "_" + Item.Text;
+						Item.Text = "{$}_" + Item.Text;
 						sTempName = Path.Combine(Item.SubItems[(int)ColNames.Path].Text, Item.Text);
                     } while (File.Exists(sTempName));
 					try
@@ -290,7 +290,7 @@ namespace PhotoRename
 						else if (Config.NotExif == (int)Not.AskForDate)
 						{
 							wInputDate InputDate = new wInputDate();
-							InputDate.OldName = Item.Text.Replace("{$}" + "_", "");
+							InputDate.OldName = Item.Text.Replace("{$}_", "");
 							InputDate.GDH = (Infos.CreateDate > Infos.ModifDate ? Infos.ModifDate : Infos.CreateDate) - Config.DateOffset;
 							if (InputDate.ShowDialog(Form.ActiveForm) == DialogResult.OK)
 								sFormattedDate = Config.FormatGDH(InputDate.GDH);
@@ -309,7 +309,7 @@ namespace PhotoRename
 					{
 						if (Item.Text.Left("{$}_".Length) == "{$}_")
 							Item.Text = Item.Text.Replace("{$}_", "");
-						File.Move(Item.Name, Path.Combine(Path.Combine(Item.SubItems[(int)ColNames.Path].Text, Item.Text)));
+						File.Move(Item.Name, Path.Combine(Item.SubItems[(int)ColNames.Path].Text, Item.Text));
 					}
 					else
 					{
@@ -377,7 +377,7 @@ namespace PhotoRename
 			Num--;
 			do
 			{
-				sIndice = ((char)((int)'A' + (Num % 26))).ToString() + sIndice;
+				sIndice = ((char)('A' + Num % 26)).ToString() + sIndice;
 				Num /= 26;
 			} while (Num > 0);
 			while (sIndice.Length < Mask.Length)

@@ -394,7 +394,7 @@ namespace PhotoRename
 				msDateTimeSep =      ProfileString.GetPrivateParam (Version, "DateTimeSep", msDateTimeSep, FilePath);
 				mbIsDateTimeSep =    ProfileString.GetPrivateParam (Version, "IsDateTimeSep", mbIsDateTimeSep, FilePath);
 				mbJpeg2jpg =         ProfileString.GetPrivateParam (Version, "Jpeg2jpg", mbJpeg2jpg, FilePath);
-				mdtDateOffset =  new TimeSpan(ProfileString.GetPrivateParam(Version, "TimeOffset", (long)0, FilePath));
+				mdtDateOffset =  new TimeSpan(ProfileString.GetPrivateParam(Version, "TimeOffset", 0L, FilePath));
 
 				// Reverses the "|" encoding used by Save.
 				if (msDateSep == nul)     msDateSep = " ";
@@ -433,7 +433,7 @@ namespace PhotoRename
 				sExt = sExt.Substring(0, 3) + sExt.Substring(4, 1);
 			if (sDate != "")
 			{
-				DateTime dt = new DateTime();
+				DateTime dt;
 				DateTime.TryParse(sDate, out dt);
 				// A string that fails to parse leaves the default DateTime with zero ticks, and
 				// the result is DefDate without an extension.

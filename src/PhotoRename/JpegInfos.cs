@@ -49,7 +49,7 @@ namespace PhotoRename
                     ExifDate = DateTime.Parse(str1);
 
                 }
-                switch ($"{img.PixelFormat}")
+                switch (img.PixelFormat.ToString())
                 {
                     case "Format1bppIndexed": NbColors = "2"; break;
                     case "Format4bppIndexed":

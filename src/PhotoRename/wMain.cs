@@ -160,8 +160,8 @@ namespace PhotoRename
 			// sauve la position de la fenêtre
 			WindowPos.StorePos(this);
 			// sauve la position de curseur sélection liste/image
-			ProfileString.SetIniParam("Layout", "Cursor", (float)(Int32)(this.lvwFiles.Width * 100f / this.ClientSize.Width));
-			for (int i = 0; i < this.lvwFiles.Columns.Count; i++) ProfileString.SetIniParam("Columns", i.ToString(), (float)this.lvwFiles.Columns[i].Width);
+			ProfileString.SetIniParam("Layout", "Cursor", (int)(this.lvwFiles.Width * 100f / this.ClientSize.Width));
+			for (int i = 0; i < this.lvwFiles.Columns.Count; i++) ProfileString.SetIniParam("Columns", i.ToString(), this.lvwFiles.Columns[i].Width);
 
 			// sauve la liste des derniers fichiers chargés
 			mruMenu.SaveMRU();
@@ -299,9 +299,7 @@ namespace PhotoRename
 						if (this.lvwFiles.SelectedItems.Count > 0) {
 							Steps++;
 							var Item = lvwFiles.SelectedItems[0];
-							var Index = Item.Index;
-							var Sel = Item.Selected;
-							ListViewItemSelectionChangedEventArgs Lviscea = new ListViewItemSelectionChangedEventArgs(Item, Index, Sel);
+							ListViewItemSelectionChangedEventArgs Lviscea = new ListViewItemSelectionChangedEventArgs(Item, Item.Index, Item.Selected);
 							LvwFiles_ItemSelectionChanged(lvwFiles, Lviscea);
 						}
 					}
@@ -365,9 +363,7 @@ namespace PhotoRename
 				// réaffiche la première image dans le panneau droit
 				if (this.lvwFiles.SelectedItems.Count > 0) {
 					var Item = lvwFiles.SelectedItems[0];
-					var Index = Item.Index;
-					var Sel = Item.Selected;
-					ListViewItemSelectionChangedEventArgs Lviscea = new ListViewItemSelectionChangedEventArgs(Item, Index, Sel);
+					ListViewItemSelectionChangedEventArgs Lviscea = new ListViewItemSelectionChangedEventArgs(Item, Item.Index, Item.Selected);
 					LvwFiles_ItemSelectionChanged(lvwFiles, Lviscea);
 				}
 			}
@@ -413,7 +409,6 @@ namespace PhotoRename
 			wWaiting W = new wWaiting();
 			W.Show(this);
 			WindowPos.CenterTo(this, W);
-			int Total = this.lvwFiles.CheckedItems.Count;
 			// The suffix counter restarts for every batch, so the numbering of each run begins at
 			// SuffixStartNum.
 			Config.SuffixValue = Config.SuffixStartNum;
@@ -421,8 +416,7 @@ namespace PhotoRename
 			W.Close();
 
 			if (lvwFiles.SelectedItems.Count > 0) {
-				ListViewItem Itm;
-				Itm = lvwFiles.SelectedItems[0];
+				ListViewItem Itm = lvwFiles.SelectedItems[0];
 				var lviscea = new ListViewItemSelectionChangedEventArgs(Itm, Itm.Index, true);
 				LvwFiles_ItemSelectionChanged(lvwFiles, lviscea);
 			}
@@ -475,18 +469,17 @@ namespace PhotoRename
 			mSortColumn = e.Column;
 
 			// Change the ListView's ListViewItemSorter property to a new
-			// ListViewItemComparer object.
-			var Lvw = lvwFiles;
+			// ListViewComparer object.
 			// The sorter is replaced instead of being changed in place, because assigning
 			// ListViewItemSorter is what makes the ListView sort again.
-			Lvw.ListViewItemSorter = new ListViewComparer(e.Column, mSortOrder);
+			lvwFiles.ListViewItemSorter = new ListViewComparer(e.Column, mSortOrder);
 
 			// Remove the sort indicator images from each column since the list
 			// might not always be sorted on the same column.
-			foreach (ColumnHeader Col in Lvw.Columns) Col.ImageKey = "Empty";
+			foreach (ColumnHeader Col in lvwFiles.Columns) Col.ImageKey = "Empty";
 
 			// Display a sort indicator image on the column being sorted.
-			Lvw.Columns[e.Column].ImageKey = (mSortOrder == SortOrder.Ascending) ? "SortUp" : "SortDown";
+			lvwFiles.Columns[e.Column].ImageKey = (mSortOrder == SortOrder.Ascending) ? "SortUp" : "SortDown";
 		}
 		//---------------------------------------------------------
 		private void LvwFiles_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) {

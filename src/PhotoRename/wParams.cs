@@ -392,12 +392,12 @@ namespace PhotoRename
 			
 			Cls.OffsetApply		= chkTimeOffsetApply.Checked;
 			Cls.OffsetNoDate	= chkTimeOffsetFile.Checked;
-			DateTime dtTmp = new DateTime(0);
+			DateTime dtTmp;
 			// If parsing fails, the value is left with zero ticks. LoadConfig then shows an empty
 			// field.
 			DateTime.TryParse( txtTimeExif.Text, out dtTmp );
 			Cls.DateExif = dtTmp;
-			TimeSpan tsTmp = new TimeSpan(0);
+			TimeSpan tsTmp;
 			TimeSpan.TryParse( txtTimeDiff.Text, out tsTmp );
 			Cls.DateOffset = tsTmp;
 
@@ -499,10 +499,10 @@ namespace PhotoRename
 		
 		private void ExifTime_TextChanged(object sender, EventArgs e)
 		{
-			System.DateTime dtExif = new DateTime(0);
-			System.DateTime dtReal = new DateTime(0);
-			if( System.DateTime.TryParse(txtTimeExif.Text, out dtExif) &&
-				System.DateTime.TryParse(txtTimeReal.Text, out dtReal) )
+			DateTime dtExif;
+			DateTime dtReal;
+			if( DateTime.TryParse(txtTimeExif.Text, out dtExif) &&
+				DateTime.TryParse(txtTimeReal.Text, out dtReal) )
 			{
 				// Offset = EXIF time - real time. For example, 10:30 and 9:00 give 1:30:00; a real
 				// time later than the EXIF time gives a negative value.

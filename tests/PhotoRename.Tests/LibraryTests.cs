@@ -32,8 +32,8 @@ namespace PhotoRename.Tests
             Assert.True(ProfileString.GetPrivateParam("S", "Str", true, Ini));
             Assert.Equal(3L, ProfileString.GetPrivateParam("S", "Str", 3L, Path.Combine(Dir, "none.ini")));
 
-            // the program's own ini: wMain writes widths as float and reads them as int
-            ProfileString.SetIniParam("Columns", "0", 154f);
+            // the program's own ini
+            ProfileString.SetIniParam("Columns", "0", 154);
             ProfileString.SetIniParam("Options", "UpdateSearch", false);
             Assert.Equal(154, ProfileString.GetIniParam("Columns", "0", 0));
             Assert.False(ProfileString.GetIniParam("Options", "UpdateSearch", true));
